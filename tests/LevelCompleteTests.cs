@@ -15,12 +15,43 @@ public class LevelCompleteTests : IDisposable
 
 	private static readonly int[] Indices = { 2, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14 };
 
-	private readonly GameObject finish = new GameObject("Finish");
+	private GameObject finish;
 
-	private readonly LevelComplete script;
+	private LevelComplete script;
 
+	private readonly TextWriter console = Console.Out;
+
+	private readonly StringWriter output = new StringWriter();
+
+	/// <summary>
+	/// Catches what the script and the ad stand-in print.
+	/// </summary>
 	public LevelCompleteTests()
 	{
+		Console.SetOut(this.output);
+	}
+
+	/// <summary>
+	/// Lets every results coroutine that a test started run out before the next test.
+	/// </summary>
+	public void Dispose()
+	{
+		UnityEngine.Time.Advance(7f);
+		Console.SetOut(this.console);
+	}
+
+	/// <summary>
+	/// Loads the level at that build index on the given prefs, not yet completed, with a new finish
+	/// and new objects as a level load gives, and lets the car touch the finish.
+	/// </summary>
+	private void Finish(string car, int index, int unlocked, int score)
+	{
+		Application.loadedLevel = index;
+		MadLevel.currentLevelName = "Level" + index;
+		PlayerPrefs.SetInt(MadLevel.currentLevelName + "_completed", 0);
+		PlayerPrefs.SetInt("NoOfLevelsUnlocked", unlocked);
+		PlayerPrefs.SetInt("TotalScore", score);
+		this.finish = new GameObject("Finish");
 		this.script = this.finish.AddComponent<LevelComplete>();
 		this.script.LevelTime = new GameObject("LevelTime");
 		this.script.CanvasBtns = new GameObject("CanvasBtns");
@@ -32,27 +63,6 @@ public class LevelCompleteTests : IDisposable
 		this.script.Camerarotate2.SetActive(false);
 		this.script.Camerarotate3.SetActive(false);
 		this.script.levelcompletedpanel.SetActive(false);
-	}
-
-	/// <summary>
-	/// Lets every results coroutine that a test started run out before the next test.
-	/// </summary>
-	public void Dispose()
-	{
-		UnityEngine.Time.Advance(7f);
-	}
-
-	/// <summary>
-	/// Loads the level at that build index on the given prefs, not yet completed, and lets the car
-	/// touch the finish.
-	/// </summary>
-	private void Finish(string car, int index, int unlocked, int score)
-	{
-		Application.loadedLevel = index;
-		MadLevel.currentLevelName = "Level" + index;
-		PlayerPrefs.SetInt(MadLevel.currentLevelName + "_completed", 0);
-		PlayerPrefs.SetInt("NoOfLevelsUnlocked", unlocked);
-		PlayerPrefs.SetInt("TotalScore", score);
 		this.finish.SendMessage("OnCollisionEnter", new Collision(new GameObject(car)));
 	}
 
@@ -78,30 +88,20 @@ public class LevelCompleteTests : IDisposable
 	[Fact]
 	public void ResultsComeSevenSecondsLaterWithAnInterstitial()
 	{
-		TextWriter console = Console.Out;
-		StringWriter output = new StringWriter();
-		Console.SetOut(output);
-		try
-		{
-			this.Finish("Ferrari", 2, 0, 0);
-			UnityEngine.Time.Advance(6f);
-			Assert.True(this.script.Camerarotate1.activeSelf);
-			Assert.False(this.script.levelcompletedpanel.activeSelf);
-			Assert.False(this.script.CanvasBtns.activeSelf);
-			Assert.DoesNotContain("Interstitial", output.ToString());
+		this.Finish("Ferrari", 2, 0, 0);
+		UnityEngine.Time.Advance(6f);
+		Assert.True(this.script.Camerarotate1.activeSelf);
+		Assert.False(this.script.levelcompletedpanel.activeSelf);
+		Assert.False(this.script.CanvasBtns.activeSelf);
+		Assert.DoesNotContain("Interstitial", this.output.ToString());
 
-			UnityEngine.Time.Advance(1f);
-		}
-		finally
-		{
-			Console.SetOut(console);
-		}
+		UnityEngine.Time.Advance(1f);
 		Assert.False(this.script.Camerarotate1.activeSelf);
 		Assert.False(this.script.Camerarotate2.activeSelf);
 		Assert.False(this.script.Camerarotate3.activeSelf);
 		Assert.True(this.script.levelcompletedpanel.activeSelf);
 		Assert.True(this.script.CanvasBtns.activeSelf);
-		Assert.Contains("Interstitial ad shown", output.ToString());
+		Assert.Contains("Interstitial ad shown", this.output.ToString());
 	}
 
 	[Theory]
