@@ -22,17 +22,26 @@ public class LevelComplete : MonoBehaviour
 	public GameObject LevelTime;
 
 	/// <summary>
-	/// Unity calls this once for every new contact, not once per race. If the same car touches this
-	/// collider again, the whole block runs again: it adds score again and starts another delayed
-	/// results coroutine.
+	/// Set by the first named car's contact, so that the finish runs once per race.
+	/// </summary>
+	private bool finished;
+
+	/// <summary>
+	/// Unity calls this once for every new contact, not once per race. After a named car has
+	/// finished, a later contact in the same race does nothing.
 	/// </summary>
 	private void OnCollisionEnter(Collision col)
 	{
+		if (this.finished)
+		{
+			return;
+		}
 		// The match is on the exact GameObject name, so renaming the car in the scene silently
 		// turns this branch off. The three name checks are separate ifs, and each collision object
 		// has one name, so only one branch runs per contact.
 		if (col.gameObject.name == "Ferrari")
 		{
+			this.finished = true;
 			// The timer is hidden at once. The results panel waits for the coroutine below, so for
 			// about seven seconds neither the timer nor the results panel is visible.
 			this.LevelTime.SetActive(false);
@@ -253,6 +262,7 @@ public class LevelComplete : MonoBehaviour
         // to keep them in step.
         if (col.gameObject.name == "Lamborghni")
         {
+            this.finished = true;
             LevelTime.SetActive(false);
             base.StartCoroutine(this.Time());
             this.CanvasBtns.SetActive(false);
@@ -435,6 +445,7 @@ public class LevelComplete : MonoBehaviour
         // the other two.
         if (col.gameObject.name == "Car3")
         {
+            this.finished = true;
             LevelTime.SetActive(false);
             base.StartCoroutine(this.Time());
             this.CanvasBtns.SetActive(false);
@@ -625,8 +636,7 @@ public class LevelComplete : MonoBehaviour
 		this.Camerarotate1.SetActive(false);
 		this.Camerarotate2.SetActive(false);
 		this.Camerarotate3.SetActive(false);
-		// The panel is shown only after the cameras are off. A later contact that starts another
-		// coroutine shows it again seven seconds after that contact.
+		// The panel is shown only after the cameras are off.
 		this.levelcompletedpanel.SetActive(true);
 		// The buttons hidden at the finish come back together with the results panel.
 		this.CanvasBtns.SetActive(true);

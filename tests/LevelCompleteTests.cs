@@ -105,6 +105,21 @@ public class LevelCompleteTests : IDisposable
 	}
 
 	[Theory]
+	[InlineData("Ferrari")]
+	[InlineData("Lamborghni")]
+	[InlineData("Car3")]
+	public void ASecondContactInTheSameRaceAddsNoScoreAndNoSecondResults(string car)
+	{
+		this.Finish(car, 2, 2, 100);
+		UnityEngine.Time.Advance(3f);
+		this.finish.SendMessage("OnCollisionEnter", new Collision(new GameObject(car)));
+		AssertPrefs(2, 350);
+
+		UnityEngine.Time.Advance(7f);
+		Assert.Equal(2, this.output.ToString().Split("Interstitial ad shown").Length);
+	}
+
+	[Theory]
 	[InlineData("Ferrari", 0)]
 	[InlineData("Lamborghni", 1)]
 	[InlineData("Car3", 2)]
