@@ -48,7 +48,7 @@ public class LevelComplete : MonoBehaviour
 			// The order against the SetActive calls around it does not matter. The coroutine only
 			// touches objects after its seven-second wait, and by then this method has long
 			// returned.
-			base.StartCoroutine(this.Time());
+			this.StartCoroutine(this.Time());
 			this.CanvasBtns.SetActive(false);
 			// Only this car's camera-turn object is switched on here. The coroutine switches all
 			// three off, so the results step does not need to know which car finished.
@@ -264,7 +264,7 @@ public class LevelComplete : MonoBehaviour
         {
             this.finished = true;
             LevelTime.SetActive(false);
-            base.StartCoroutine(this.Time());
+            this.StartCoroutine(this.Time());
             this.CanvasBtns.SetActive(false);
             // This car uses the second camera-turn object. The coroutine's shutdown of all three
             // cameras covers it.
@@ -447,7 +447,7 @@ public class LevelComplete : MonoBehaviour
         {
             this.finished = true;
             LevelTime.SetActive(false);
-            base.StartCoroutine(this.Time());
+            this.StartCoroutine(this.Time());
             this.CanvasBtns.SetActive(false);
             // Camerarotate3 is the one reference that only this branch switches on. It must be
             // assigned, or this line throws before the level is marked done.
