@@ -54,10 +54,10 @@ public class LevelComplete : MonoBehaviour
 			// three off, so the results step does not need to know which car finished.
 			this.Camerarotate1.SetActive(true);
 
-                    // The level is marked done in Mad Level Manager's profile before any
-                    // PlayerPrefs bookkeeping. It is keyed by the current level name, not the
-                    // build index used below.
-                    MadLevelManager.MadLevelProfile.SetCompleted(MadLevelManager.MadLevel.currentLevelName, true);
+			// The level is marked done in Mad Level Manager's profile before any
+			// PlayerPrefs bookkeeping. It is keyed by the current level name, not the
+			// build index used below.
+			MadLevelManager.MadLevelProfile.SetCompleted(MadLevelManager.MadLevel.currentLevelName, true);
 
             // PlayerPrefs.GetInt returns 0 for a missing key, so on a fresh install this
             // first-clear test passes for build index 2. Example: unlocked 0, score 0 becomes
