@@ -48,7 +48,7 @@ public class LevelComplete : MonoBehaviour
 			// The order against the SetActive calls around it does not matter. The coroutine only
 			// touches objects after its seven-second wait, and by then this method has long
 			// returned.
-			this.StartCoroutine(this.Time());
+			this.StartCoroutine(this.ShowResults());
 			this.CanvasBtns.SetActive(false);
 			// Only this car's camera-turn object is switched on here. The coroutine switches all
 			// three off, so the results step does not need to know which car finished.
@@ -264,7 +264,7 @@ public class LevelComplete : MonoBehaviour
         {
             this.finished = true;
             LevelTime.SetActive(false);
-            this.StartCoroutine(this.Time());
+            this.StartCoroutine(this.ShowResults());
             this.CanvasBtns.SetActive(false);
             // This car uses the second camera-turn object. The coroutine's shutdown of all three
             // cameras covers it.
@@ -447,7 +447,7 @@ public class LevelComplete : MonoBehaviour
         {
             this.finished = true;
             LevelTime.SetActive(false);
-            this.StartCoroutine(this.Time());
+            this.StartCoroutine(this.ShowResults());
             this.CanvasBtns.SetActive(false);
             // Camerarotate3 is the one reference that only this branch switches on. It must be
             // assigned, or this line throws before the level is marked done.
@@ -625,10 +625,10 @@ public class LevelComplete : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Within this class the simple name Time refers to this method. Code here must write
-	/// UnityEngine.Time to reach the engine's clock.
+	/// Seven seconds after the finish, swaps the camera-turn objects for the results panel and the
+	/// buttons, then shows an interstitial ad.
 	/// </summary>
-	private IEnumerator Time()
+	private IEnumerator ShowResults()
 	{
 		// The seven-second wait lets the camera turn play out before the panel covers it. The wait
 		// uses scaled time, so a timeScale of 0 would hold the results back indefinitely.
