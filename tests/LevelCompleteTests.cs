@@ -36,7 +36,7 @@ public class LevelCompleteTests : IDisposable
 	/// </summary>
 	public void Dispose()
 	{
-		UnityEngine.Time.Advance(7f);
+		Time.Advance(7f);
 		Console.SetOut(this.console);
 	}
 
@@ -89,13 +89,13 @@ public class LevelCompleteTests : IDisposable
 	public void ResultsComeSevenSecondsLaterWithAnInterstitial()
 	{
 		this.Finish("Ferrari", 2, 0, 0);
-		UnityEngine.Time.Advance(6f);
+		Time.Advance(6f);
 		Assert.True(this.script.Camerarotate1.activeSelf);
 		Assert.False(this.script.levelcompletedpanel.activeSelf);
 		Assert.False(this.script.CanvasBtns.activeSelf);
 		Assert.DoesNotContain("Interstitial", this.output.ToString());
 
-		UnityEngine.Time.Advance(1f);
+		Time.Advance(1f);
 		Assert.False(this.script.Camerarotate1.activeSelf);
 		Assert.False(this.script.Camerarotate2.activeSelf);
 		Assert.False(this.script.Camerarotate3.activeSelf);
@@ -111,11 +111,11 @@ public class LevelCompleteTests : IDisposable
 	public void ASecondContactInTheSameRaceAddsNoScoreAndNoSecondResults(string car)
 	{
 		this.Finish(car, 2, 2, 100);
-		UnityEngine.Time.Advance(3f);
+		Time.Advance(3f);
 		this.finish.SendMessage("OnCollisionEnter", new Collision(new GameObject(car)));
 		AssertPrefs(2, 350);
 
-		UnityEngine.Time.Advance(7f);
+		Time.Advance(7f);
 		Assert.Equal(2, this.output.ToString().Split("Interstitial ad shown").Length);
 	}
 
@@ -169,7 +169,7 @@ public class LevelCompleteTests : IDisposable
 	public void AnotherCarOrIndexThreeChangesNoPrefs()
 	{
 		this.Finish("Truck", 4, 2, 100);
-		UnityEngine.Time.Advance(7f);
+		Time.Advance(7f);
 		AssertPrefs(2, 100);
 		Assert.Equal(0, PlayerPrefs.GetInt("Level4_completed"));
 		Assert.True(this.script.LevelTime.activeSelf);
